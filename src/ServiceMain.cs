@@ -254,10 +254,8 @@ namespace ValvoLix
                                 qRun(SqlStr, Degerler2.ToArray());
                             }
 
-                            // The XPath is absolute, so it returns the children of every product
-                            // under the root, not only those of orderdetail[i]. The OptionIds
-                            // check below is what ties an option to the current line.
-                            XmlNodeList Product = orderdetail[i].SelectNodes("/root/order/product/*");
+                            // The XPath is relative, so it returns only the options of orderdetail[i].
+                            XmlNodeList Product = orderdetail[i].SelectNodes("*");
 
                             for (int j = 0; j < Product.Count; j++)
                             {
@@ -399,6 +397,7 @@ namespace ValvoLix
 
                     for (int i = 0; i < Tablo.Rows.Count; i++)
                     {
+                        sReason = "";
                         if (Tablo.Rows[i]["OrderStatu"].ToString() == "Accepted")
                         {
                             YSDurum = OrderStates.Accepted;
@@ -407,8 +406,7 @@ namespace ValvoLix
                         if (Tablo.Rows[i]["OrderStatu"].ToString() == "Rejected")
                         {
                             YSDurum = OrderStates.Rejected;
-                            // The reason is set only for rejected rows. The value persists into
-                            // later rows because sReason is declared outside the loop.
+                            // Only a rejected row sends a reason; the others send it empty.
                             sReason = Tablo.Rows[i]["RejectReason"].ToString();
                         }
 
@@ -453,14 +451,16 @@ namespace ValvoLix
  BEGIN
 	CREATE TABLE [dbo].[YEMEKSEPETI_Options](
 		[Id] [nvarchar](50) NOT NULL,
-		[ProductId] [nvarchar](50) NULL,
+		[ProductId] [nvarchar](50) NOT NULL,
 		[Name] [nvarchar](50) NULL,
 		[Price] [float] NULL,
-		[Type] [nvarchar](50) NULL,
+		[Type] [nvarchar](50) NOT NULL,
 		[StokId] [int] NULL,
 	 CONSTRAINT [PK_YEMEKSEPETI_Options] PRIMARY KEY CLUSTERED 
 	(
-		[Id] ASC
+		[Id] ASC,
+		[ProductId] ASC,
+		[Type] ASC
 	)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]
 	) ON [PRIMARY]
 END 
@@ -504,7 +504,8 @@ IF (OBJECT_ID('YEMEKSEPETI_OrderProducts') IS NULL)
 	 CONSTRAINT [IX_YEMEKSEPETI_OrderProducts] UNIQUE NONCLUSTERED 
 	(
 		[id] ASC,
-		[OrderId] ASC
+		[OrderId] ASC,
+		[OrderIndex] ASC
 	)WITH (PAD_INDEX = OFF, STATISTICS_NORECOMPUTE = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS = ON, ALLOW_PAGE_LOCKS = ON) ON [PRIMARY]
 	) ON [PRIMARY]
 END
@@ -536,7 +537,8 @@ IF (OBJECT_ID('YEMEKSEPETI_Orders') IS NULL)
 		[ChangeInTotal] [float] NULL,
 		[Currency] [nvarchar](50) NULL,
 		[OrderNote] [nvarchar](500) NULL,
-		[OrderStatu] [nvarchar](10) NULL,
+		[OrderStatu] [nvarchar](11) NULL,
+		[RejectReason] [nvarchar](500) NULL,
 	 CONSTRAINT [PK_YEMEKSEPETI_Orders] PRIMARY KEY CLUSTERED 
 	(
 		[Id] ASC
