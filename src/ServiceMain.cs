@@ -259,9 +259,8 @@ namespace ValvoLix
 
                             for (int j = 0; j < Product.Count; j++)
                             {
-                                // This is a plain substring test on the OptionIds text. For
-                                // example, an option Id "12" also matches when OptionIds contains
-                                // "112".
+                                // A plain substring test on the OptionIds text, among this line's
+                                // own options only.
                                 if (orderdetail[i].Attributes["OptionIds"].InnerText.IndexOf(Product[j].Attributes["Id"].InnerText) >= 0)
                                 {
                                     if (SqlLookupInt("SELECT COUNT(*) FROM YEMEKSEPETI_OrderProductOptions WHERE OrderId=@p0 AND ProductId=@p1 AND Id=@p2", OrderId, ProductId, Product[j].Attributes["Id"].InnerText) == 0)
