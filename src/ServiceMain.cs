@@ -298,14 +298,22 @@ namespace ValvoLix
 
             // The menu is imported once whenever the flag is "1". The flag is then written back as
             // "0" to the exe config file. The section is refreshed so that the next tick reads the
-            // new value and does not import again.
+            // new value and does not import again. A failed import is logged and leaves the flag
+            // set, so the next tick tries again; this tick goes on to the orders.
             if (ConfigurationManager.AppSettings["YemekSepeti.MenuKontrol"].ToString() == "1")
             {
-                LogaYaz("Servis YeniUrunVarsaEkle", "");
-                YeniUrunVarsaEkle();
-                config.AppSettings.Settings["YemekSepeti.MenuKontrol"].Value = "0";
-                config.Save();
-                ConfigurationManager.RefreshSection("appSettings");
+                try
+                {
+                    LogaYaz("Servis YeniUrunVarsaEkle", "");
+                    YeniUrunVarsaEkle();
+                    config.AppSettings.Settings["YemekSepeti.MenuKontrol"].Value = "0";
+                    config.Save();
+                    ConfigurationManager.RefreshSection("appSettings");
+                }
+                catch (Exception ex)
+                {
+                    LogaYaz("Hata:" + ex.Message, "");
+                }
             }
 
             LogaYaz("Bağlantı Durumu 0:" + YsWS.State.ToString(),"");

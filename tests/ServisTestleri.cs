@@ -31,7 +31,8 @@ namespace ValvoLix.Tests
             foreach (string d in Directory.GetFiles(Path.Combine(Kok, "stubs/ornek/mesajlar")))
                 File.Copy(d, Path.Combine(mesajlar, Path.GetFileName(d)));
             Baslat(14331, "sqlserver 14331 " + Path.Combine(Klasor, "db.sqlite") + " " + Path.Combine(Kok, "src/Restoran.sql"));
-            Baslat(8091, "yemeksepeti 8091 /Integration.asmx restoran sifre " + Path.Combine(Kok, "stubs/ornek/menu.xml") + " " + mesajlar);
+            File.Copy(Path.Combine(Kok, "stubs/ornek/menu.xml"), Path.Combine(Klasor, "menu.xml"));
+            Baslat(8091, "yemeksepeti 8091 /Integration.asmx restoran sifre " + Path.Combine(Klasor, "menu.xml") + " " + mesajlar);
         }
 
         void Baslat(int port, string args)
@@ -119,6 +120,19 @@ namespace ValvoLix.Tests
             Assert.Equal(2, Say(s, "YEMEKSEPETI_Options WHERE Id='501'"));
             Assert.Equal(4, Say(s, "YEMEKSEPETI_Options"));
             Assert.Contains("<add key=\"YemekSepeti.MenuKontrol\" value=\"0\" />", yeniConfig);
+        }
+
+        [Fact]
+        public void MenuAktarimi_HataVerirse_TurSiparislerleSurer()
+        {
+            // A description longer than the 50 characters of its column makes the import fail.
+            string menu = Path.Combine(Klasor, "menu.xml");
+            File.WriteAllText(menu, File.ReadAllText(menu).Replace("<Description>Acılı</Description>", "<Description>Acılı Adana kebap, lavaş, közlenmiş domates ve biber ile</Description>"));
+            var s = new ServiceMain();
+            Cagir(s, "timer1_Tick", null, null);
+            Assert.Equal(1, Say(s, "LOG WHERE DEGISIKLIK LIKE 'Hata:%Description%'"));
+            Assert.Equal(1, Say(s, "YEMEKSEPETI_Orders WHERE Id=1001"));
+            Assert.Equal(1, Say(s, "LOG WHERE DEGISIKLIK='Sipariş Durum Kontrol 2'"));
         }
 
         [Fact]
