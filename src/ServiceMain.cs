@@ -319,10 +319,10 @@ namespace ValvoLix
             LogaYaz("Bağlantı Durumu 0:" + YsWS.State.ToString(),"");
             try
             {
-                // A closed client cannot be reused, so a new one is created in its place. This
-                // pairs with the scheduled Close below: the client closed in one tick is replaced
-                // at the start of the next tick.
-                if (YsWS.State == CommunicationState.Closed)
+                // A closed or faulted client cannot be reused, so a new one is created in its place.
+                // This pairs with the scheduled Close below: the client closed in one tick is
+                // replaced at the start of the next tick.
+                if (YsWS.State == CommunicationState.Closed || YsWS.State == CommunicationState.Faulted)
                 {
                     YsWS = null;
                     YsWS = new IntegrationSoapClient();
