@@ -263,7 +263,7 @@ namespace ValvoLix
                                 // own options only.
                                 if (orderdetail[i].Attributes["OptionIds"].InnerText.IndexOf(Product[j].Attributes["Id"].InnerText) >= 0)
                                 {
-                                    if (SqlLookupInt("SELECT COUNT(*) FROM YEMEKSEPETI_OrderProductOptions WHERE OrderId=@p0 AND ProductId=@p1 AND Id=@p2", OrderId, ProductId, Product[j].Attributes["Id"].InnerText) == 0)
+                                    if (SqlLookupInt("SELECT COUNT(*) FROM YEMEKSEPETI_OrderProductOptions WHERE OrderId=@p0 AND ProductId=@p1 AND Id=@p2 AND ProductOrderId=@p3", OrderId, ProductId, Product[j].Attributes["Id"].InnerText, Product[j].Attributes["ProductOrderId"].InnerText) == 0)
                                     {
 
                                         qRun("INSERT INTO YEMEKSEPETI_OrderProductOptions (OrderId,ProductId,Id,Name,ProductOrderId)  VALUES(@p0,@p1,@p2,@p3,@p4)", OrderId, ProductId, Product[j].Attributes["Id"].InnerText, Product[j].Attributes["Name"].InnerText, Product[j].Attributes["ProductOrderId"].InnerText);

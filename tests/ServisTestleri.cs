@@ -145,10 +145,10 @@ namespace ValvoLix.Tests
             Assert.Equal(2, Say(s, "YEMEKSEPETI_OrderProducts WHERE OrderId=1001 AND id='101'"));
             Assert.Equal(3, Say(s, "YEMEKSEPETI_OrderProducts WHERE OrderId=1001"));
             // Each line keeps its own options: option 12 of product 101 is not stored under
-            // product 103, whose OptionIds are "112".
-            Assert.Equal(1, Say(s, "YEMEKSEPETI_OrderProductOptions WHERE OrderId=1001 AND ProductId='101' AND Id='12'"));
+            // product 103, whose OptionIds are "112", and both lines of 101 keep their option 12.
+            Assert.Equal(2, Say(s, "YEMEKSEPETI_OrderProductOptions WHERE OrderId=1001 AND ProductId='101' AND Id='12'"));
             Assert.Equal(1, Say(s, "YEMEKSEPETI_OrderProductOptions WHERE OrderId=1001 AND ProductId='103' AND Id='112'"));
-            Assert.Equal(3, Say(s, "YEMEKSEPETI_OrderProductOptions WHERE OrderId=1001"));
+            Assert.Equal(4, Say(s, "YEMEKSEPETI_OrderProductOptions WHERE OrderId=1001"));
             Assert.Contains("MessageSuccessful(messageId=1)", Cikti);
             s.SiparisKontrol();
             Assert.Equal(1, Say(s, "YEMEKSEPETI_Orders WHERE Id=1002"));
@@ -174,7 +174,7 @@ namespace ValvoLix.Tests
             s.SiparisKontrol();
             Assert.Equal(1, Say(s, "YEMEKSEPETI_Orders"));
             Assert.Equal(3, Say(s, "YEMEKSEPETI_OrderProducts"));
-            Assert.Equal(3, Say(s, "YEMEKSEPETI_OrderProductOptions"));
+            Assert.Equal(4, Say(s, "YEMEKSEPETI_OrderProductOptions"));
             Assert.True(File.Exists(mesaj + ".ok"));
         }
 
