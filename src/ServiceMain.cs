@@ -295,6 +295,12 @@ namespace ValvoLix
 
         void timer1_Tick(object sender, EventArgs e)
         {
+            // A connection that a lost server has closed is reopened before the tick's first log
+            // line uses it.
+            if (Conn.State == ConnectionState.Closed)
+            {
+                Conn.Open();
+            }
 
             // The menu is imported once whenever the flag is "1". The flag is then written back as
             // "0" to the exe config file. The section is refreshed so that the next tick reads the

@@ -248,6 +248,22 @@ namespace ValvoLix.Tests
         }
 
         [Fact]
+        public void VeritabaniYenidenBaslarsa_SonrakiTurBaglantiyiYenidenAcar()
+        {
+            Ayar("YemekSepeti.MenuKontrol", "0");
+            var s = new ServiceMain();
+            Cagir(s, "timer1_Tick", null, null);
+            Surecler[0].Kill();
+            Surecler[0].WaitForExit();
+            Surecler.RemoveAt(0);
+            Baslat(14331, "sqlserver 14331 " + Path.Combine(Klasor, "db.sqlite"));
+            // The first tick after the restart finds the connection lost, which closes it.
+            Assert.Throws<TargetInvocationException>(() => Cagir(s, "timer1_Tick", null, null));
+            Cagir(s, "timer1_Tick", null, null);
+            Assert.Equal(1, Say(s, "YEMEKSEPETI_Orders WHERE Id=1002"));
+        }
+
+        [Fact]
         public void Loglama_DosyayaVeyaLogTablosunaYazar()
         {
             string dosya = Path.Combine(Klasor, "servis.log");
