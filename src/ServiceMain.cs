@@ -143,10 +143,10 @@ namespace ValvoLix
             LogaYaz("Servis Start", "");
             TmKontrol = new System.Timers.Timer();
 
-            string SiparisSorgusu = ConfigurationManager.AppSettings["TaramaSuresi"].ToString();
+            string TaramaSuresi = ConfigurationManager.AppSettings["TaramaSuresi"].ToString();
             // TaramaSuresi is read as whole minutes. For example, "5" gives 60000 * 5 = 300000 ms.
             // A non-numeric value throws here, and the service then fails to start.
-            TmKontrol.Interval = 60000 * int.Parse(SiparisSorgusu);
+            TmKontrol.Interval = 60000 * int.Parse(TaramaSuresi);
 
             TmKontrol.AutoReset = true;
             TmKontrol.Enabled = true;
@@ -255,18 +255,18 @@ namespace ValvoLix
                             }
 
                             // The XPath is relative, so it returns only the options of orderdetail[i].
-                            XmlNodeList Product = orderdetail[i].SelectNodes("*");
+                            XmlNodeList Secenekler = orderdetail[i].SelectNodes("*");
 
-                            for (int j = 0; j < Product.Count; j++)
+                            for (int j = 0; j < Secenekler.Count; j++)
                             {
                                 // A plain substring test on the OptionIds text, among this line's
                                 // own options only.
-                                if (orderdetail[i].Attributes["OptionIds"].InnerText.IndexOf(Product[j].Attributes["Id"].InnerText) >= 0)
+                                if (orderdetail[i].Attributes["OptionIds"].InnerText.IndexOf(Secenekler[j].Attributes["Id"].InnerText) >= 0)
                                 {
-                                    if (SqlLookupInt("SELECT COUNT(*) FROM YEMEKSEPETI_OrderProductOptions WHERE OrderId=@p0 AND ProductId=@p1 AND Id=@p2 AND ProductOrderId=@p3", OrderId, ProductId, Product[j].Attributes["Id"].InnerText, Product[j].Attributes["ProductOrderId"].InnerText) == 0)
+                                    if (SqlLookupInt("SELECT COUNT(*) FROM YEMEKSEPETI_OrderProductOptions WHERE OrderId=@p0 AND ProductId=@p1 AND Id=@p2 AND ProductOrderId=@p3", OrderId, ProductId, Secenekler[j].Attributes["Id"].InnerText, Secenekler[j].Attributes["ProductOrderId"].InnerText) == 0)
                                     {
 
-                                        qRun("INSERT INTO YEMEKSEPETI_OrderProductOptions (OrderId,ProductId,Id,Name,ProductOrderId)  VALUES(@p0,@p1,@p2,@p3,@p4)", OrderId, ProductId, Product[j].Attributes["Id"].InnerText, Product[j].Attributes["Name"].InnerText, Product[j].Attributes["ProductOrderId"].InnerText);
+                                        qRun("INSERT INTO YEMEKSEPETI_OrderProductOptions (OrderId,ProductId,Id,Name,ProductOrderId)  VALUES(@p0,@p1,@p2,@p3,@p4)", OrderId, ProductId, Secenekler[j].Attributes["Id"].InnerText, Secenekler[j].Attributes["Name"].InnerText, Secenekler[j].Attributes["ProductOrderId"].InnerText);
 
                                     }
                                 }
