@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
-using System.Net.Sockets;
 using System.Reflection;
 using System.ServiceModel;
 using System.Text;
@@ -39,13 +38,18 @@ namespace ValvoLix.Tests
         {
             var p = new Process { StartInfo = new ProcessStartInfo("dotnet", Path.Combine(Kok, "stubs/bin/Debug/net10.0/Stubs.dll") + " " + args) { UseShellExecute = false, RedirectStandardOutput = true } };
             p.OutputDataReceived += (s, e) => { lock (YsCikti) YsCikti.AppendLine(e.Data); };
+            int bas;
+            lock (YsCikti) bas = YsCikti.Length;
             p.Start();
             p.BeginOutputReadLine();
             Surecler.Add(p);
+            // A stand-in says where it listens once it does. Connecting sooner to find out can break
+            // HttpListener.Start under .NET on Linux, whose accept then runs before the listener is set up.
             for (int i = 0; i < 200; i++)
             {
-                try { new TcpClient("127.0.0.1", port).Close(); return; }
-                catch (SocketException) { Thread.Sleep(100); }
+                lock (YsCikti)
+                    if (YsCikti.ToString(bas, YsCikti.Length - bas).Contains("127.0.0.1:" + port)) return;
+                Thread.Sleep(100);
             }
             throw new TimeoutException("stand-in did not start: " + args);
         }
@@ -61,6 +65,7 @@ namespace ValvoLix.Tests
         // the configuration that ConfigurationManager has loaded, and puts it back afterwards.
         void Ayar(string ad, string deger)
         {
+            ConfigurationManager.GetSection("appSettings"); // loads it, when this comes first
             object sistem = typeof(ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             var yuklu = (System.Configuration.Configuration)sistem.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sistem);
             if (!EskiAyarlar.ContainsKey(ad)) EskiAyarlar[ad] = yuklu.AppSettings.Settings[ad].Value;
